@@ -71,7 +71,7 @@ namespace UnityEngine
 		/// </summary>
 		public void SendMessage(string methodName, object value = null)
 		{
-			foreach (Component component in components.ToArray())
+			foreach (Component component in components)
 			{
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (method != null)
