@@ -77,6 +77,7 @@ public class multitouch : MonoBehaviour
         {
             Debug.LogError("unable to find obj controls");
         }
+        else
        multitouch.controls.SetActive (true);
 	}
 

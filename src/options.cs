@@ -240,7 +240,7 @@ public class options : MonoBehaviour {
         {
            
             
-            if (steerOff.gameObject.activeInHierarchy)
+            if (!clicked && steerOff.gameObject.activeInHierarchy)
             {
 
                 print("switch on steer");
@@ -274,7 +274,7 @@ public class options : MonoBehaviour {
         {
             
             
-            if (tiltOff.gameObject.activeInHierarchy)
+            if (!clicked && tiltOff.gameObject.activeInHierarchy)
             {
                 print("tilt on");
                 playbtnSound();
@@ -302,10 +302,11 @@ public class options : MonoBehaviour {
         Vector2 MousePos = (Vector2)Input.mousePosition;
         if (Input.GetMouseButtonDown(0) )
         {
+            clicked = false;
             CheckOnClick(MousePos);
 
         }
-        // clicked is reset only when a touch begins, so each new touch may toggle once.
+        // clicked is reset when a touch begins, as on a mouse click, so each new press may toggle once.
         for (int i = 0; i < Input.touchCount; i++)
         {
             if (Input.GetTouch(i).phase == TouchPhase.Began)

@@ -76,7 +76,7 @@ public class screentests {
 	}
 
 	[Fact]
-	public void ATapTurnsMusicOffOnceAndTheNextTurnsItOn()
+	public void ATapOrClickTurnsMusicOffOnceAndTheNextTurnsItOn()
 	{
 		screen options = screen.Load("options", 1280, 720);
 		AudioSource bgmusic = GameObject.Find("BGMusic").GetComponent<AudioSource>();
@@ -89,6 +89,10 @@ public class screentests {
 		Assert.True(gamestatics.isMusicOn);
 		Assert.True(bgmusic.isPlaying);
 		Assert.Equal("true", PlayerPrefs.GetString("isMusicOn"));
+		options.Frame("click " + At("musicboxon"));
+		Assert.False(gamestatics.isMusicOn);
+		options.Frame("click " + At("musicboxoff"));
+		Assert.True(gamestatics.isMusicOn);
 	}
 
 	[Fact]
@@ -101,7 +105,7 @@ public class screentests {
 	}
 
 	[Fact]
-	public void SteerAndTiltChooseTheControlModeAndTiltShowsWhileNoneIsStored()
+	public void SteerAndTiltSwitchTheControlModeAndTiltShowsWhileNoneIsStored()
 	{
 		screen options = screen.Load("options", 1280, 720);
 		Assert.NotNull(GameObject.Find("tilton"));
@@ -114,6 +118,11 @@ public class screentests {
 		options.Frame("touch " + At("tiltoff"));
 		Assert.Equal(2, PlayerPrefs.GetInt(gameprefs.controlmode));
 		Assert.NotNull(GameObject.Find("tilton"));
+		// A tap on the box that shows the chosen mode switches to the other mode.
+		options.Frame("touch " + At("tilton"));
+		Assert.Equal(1, PlayerPrefs.GetInt(gameprefs.controlmode));
+		options.Frame("touch " + At("steeron"));
+		Assert.Equal(2, PlayerPrefs.GetInt(gameprefs.controlmode));
 	}
 
 	[Fact]
