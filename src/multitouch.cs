@@ -29,7 +29,7 @@ public class multitouch : MonoBehaviour
 	/// </summary>
 	private void MovementControl(Vector2 position)
 	{
-		if (GDrivee.GetScreenRect().Contains(position) || GDrivee.HitTest((Vector3)position))
+		if (GDrivee.GetScreenRect().Contains(position) || GDrivee.HitTest(position))
 		{
 			multitouch.accelG = true;
 			this.GDrivee.pixelInset = new Rect(0f, 0f, this.accelRect.width / 1.2f, this.accelRect.height / 1.2f);
@@ -40,7 +40,7 @@ public class multitouch : MonoBehaviour
 			// accelG stays true.
 			this.GDrivee.pixelInset = this.accelRect;
 		}
-		if (this.Gbrake.GetScreenRect().Contains(position) || this.Gbrake.HitTest((Vector3)position))
+		if (this.Gbrake.GetScreenRect().Contains(position) || this.Gbrake.HitTest(position))
 		{
 			multitouch.deAccelG = true;
 			this.Gbrake.pixelInset = new Rect(0f, 0f, this.brakeRect.width / 1.2f, this.brakeRect.height / 1.2f);

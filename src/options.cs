@@ -152,7 +152,7 @@ public class options : MonoBehaviour {
 	{   
 
          // A hit counts if either the screen rect or HitTest accepts the position.
-         if (musicOn.GetScreenRect().Contains(pos) || musicOn.HitTest((Vector3)pos))
+         if (musicOn.GetScreenRect().Contains(pos) || musicOn.HitTest(pos))
         {
             // Without the clicked guard, switching music off would activate musicOff, and its
             // branch below would switch music straight back on for the same tap.
@@ -171,7 +171,7 @@ public class options : MonoBehaviour {
 				PlayerPrefs.SetString("isMusicOn","false");
             }
         }
-        if (musicOff.GetScreenRect().Contains(pos) || musicOff.HitTest((Vector3)pos))
+        if (musicOff.GetScreenRect().Contains(pos) || musicOff.HitTest(pos))
         {
             if (!clicked && musicOff.gameObject.activeInHierarchy)
             {
@@ -187,7 +187,7 @@ public class options : MonoBehaviour {
 				PlayerPrefs.SetString("isMusicOn","true");
             }
         }
-        if (soundOn.GetScreenRect().Contains(pos) || soundOn.HitTest((Vector3)pos))
+        if (soundOn.GetScreenRect().Contains(pos) || soundOn.HitTest(pos))
         {
             if (!clicked && soundOn.gameObject.activeInHierarchy)
             {
@@ -203,7 +203,7 @@ public class options : MonoBehaviour {
 				PlayerPrefs.SetString("isSoundOn","false");
             }
         }
-        if (soundOff.GetScreenRect().Contains(pos) || soundOff.HitTest((Vector3)pos))
+        if (soundOff.GetScreenRect().Contains(pos) || soundOff.HitTest(pos))
         {
             
             if (!clicked && soundOff.gameObject.activeInHierarchy)
@@ -220,7 +220,7 @@ public class options : MonoBehaviour {
         }
          // The steer and tilt boxes are always set as a pair: steer on goes with tilt off, and the
          // reverse. Mode 1 is steer, mode 2 is tilt.
-         if (steerOn.GetScreenRect().Contains(pos) || steerOn.HitTest((Vector3)pos))
+         if (steerOn.GetScreenRect().Contains(pos) || steerOn.HitTest(pos))
         {
             
             if (steerOn.gameObject.activeInHierarchy)
@@ -236,7 +236,7 @@ public class options : MonoBehaviour {
                 PlayerPrefs.SetInt(gameprefs.controlmode,2);
             }
         }
-         if (steerOff.GetScreenRect().Contains(pos) || steerOff.HitTest((Vector3)pos))
+         if (steerOff.GetScreenRect().Contains(pos) || steerOff.HitTest(pos))
         {
            
             
@@ -253,7 +253,7 @@ public class options : MonoBehaviour {
                 PlayerPrefs.SetInt(gameprefs.controlmode,1);
             }
         }
-        if (tiltOn.GetScreenRect().Contains(pos) || tiltOn.HitTest((Vector3)pos))
+        if (tiltOn.GetScreenRect().Contains(pos) || tiltOn.HitTest(pos))
         {
             
             
@@ -270,7 +270,7 @@ public class options : MonoBehaviour {
                 PlayerPrefs.SetInt(gameprefs.controlmode,1);
             }
         }
-        if (tiltOff.GetScreenRect().Contains(pos) || tiltOff.HitTest((Vector3)pos))
+        if (tiltOff.GetScreenRect().Contains(pos) || tiltOff.HitTest(pos))
         {
             
             
@@ -287,7 +287,7 @@ public class options : MonoBehaviour {
             }
         }
         // Leaving for the main menu still falls through to the PlayerPrefs.Save below.
-        if(back.GetScreenRect().Contains(pos) || back.HitTest((Vector3)pos))
+        if(back.GetScreenRect().Contains(pos) || back.HitTest(pos))
         {
         	 playBackbtnSound();
             gamestatics.nextMenu= GameMenus.menu;
@@ -299,7 +299,7 @@ public class options : MonoBehaviour {
 
    void Update()
     {
-        Vector2 MousePos = (Vector2)Input.mousePosition;
+        Vector2 MousePos = Input.mousePosition;
         if (Input.GetMouseButtonDown(0) )
         {
             clicked = false;
@@ -371,9 +371,9 @@ public class options : MonoBehaviour {
 
 		
 		// On a 1280x720 screen this gives a font size of 48, x about 533 and y 120.
-		int fontsize_lbl_title =(int) (Screen.height/15);
-		float x_lbl_title = (float)Screen.width/2.4f;
-		float y_lbl_title = (float)Screen.height/6f;
+		int fontsize_lbl_title = Screen.height/15;
+		float x_lbl_title = Screen.width/2.4f;
+		float y_lbl_title = Screen.height/6f;
 
 		GUI.skin.label.fontSize = fontsize_lbl_title;
 		GUI.Label(new Rect(x_lbl_title,y_lbl_title,x_lbl_title+300,y_lbl_title+100), "Options");

@@ -63,7 +63,7 @@ public class shop : MonoBehaviour {
     
     void Update()
     {
-        Vector2 MousePos = (Vector2)Input.mousePosition;
+        Vector2 MousePos = Input.mousePosition;
         if (Input.GetMouseButtonDown(0))
         {
             print("clicked");
